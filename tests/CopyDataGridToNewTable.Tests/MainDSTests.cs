@@ -24,9 +24,13 @@ public class MainDSTests {
         Assert.Equal(new[] { table.Columns["guid"] }, table.PrimaryKey);
     }
 
+    private static IEnumerable<object[]> Values(DataTable table) {
+        return table.Rows.Cast<DataRow>().Select(r => r.ItemArray);
+    }
+
     private static void AssertSameRows(MainDS expected, MainDS actual) {
-        Assert.Equal(expected.main.Rows.Cast<DataRow>().Select(r => r.ItemArray), actual.main.Rows.Cast<DataRow>().Select(r => r.ItemArray));
-        Assert.Equal(expected._new.Rows.Cast<DataRow>().Select(r => r.ItemArray), actual._new.Rows.Cast<DataRow>().Select(r => r.ItemArray));
+        Assert.Equal(Values(expected.main), Values(actual.main));
+        Assert.Equal(Values(expected._new), Values(actual._new));
         Assert.Equal("Kim", actual.main.FindByguid("B2").lname);
         Assert.Equal("Ortiz", actual._new.FindByguid("c3").lname);
     }
@@ -75,7 +79,7 @@ public class MainDSTests {
         foreach (MainDS.mainRow row in ds.main) {
             ds._new.Add_newRow(row.fname, row.guid, row.lname, row.state);
         }
-        Assert.Equal(ds.main.Rows.Cast<DataRow>().Select(r => r.ItemArray), ds._new.Rows.Cast<DataRow>().Select(r => r.ItemArray));
+        Assert.Equal(Values(ds.main), Values(ds._new));
 
         MainDS._newRow cy = ds._new.New_newRow();
         cy.guid = "c3";
