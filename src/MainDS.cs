@@ -797,9 +797,9 @@ namespace CopyDataGridToNewTable
         /// </summary>
         public MainDS() {
             this.InitClass();
-            CollectionChangeEventHandler schemaChangedHandler1 = new CollectionChangeEventHandler(this.SchemaChanged);
-            this.Tables.CollectionChanged += schemaChangedHandler1;
-            this.Relations.CollectionChanged += schemaChangedHandler1;
+            CollectionChangeEventHandler schemaChangedHandler = new CollectionChangeEventHandler(this.SchemaChanged);
+            this.Tables.CollectionChanged += schemaChangedHandler;
+            this.Relations.CollectionChanged += schemaChangedHandler;
         }
         
         /// <summary>
