@@ -176,12 +176,11 @@ namespace CopyDataGridToNewTable
             /// </summary>
             public mainRow AddmainRow(string fname, string guid, string lname, string state) {
                 mainRow rowmainRow = ((mainRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
+                rowmainRow.ItemArray = new object[] {
                         fname,
                         guid,
                         lname,
                         state};
-                rowmainRow.ItemArray = columnValuesArray;
                 // With EnforceConstraints on, a guid already in the table throws
                 // ConstraintException here and a null guid throws NoNullAllowedException, so the
                 // row is not added.
@@ -536,12 +535,11 @@ namespace CopyDataGridToNewTable
             /// </summary>
             public _newRow Add_newRow(string fname, string guid, string lname, string state) {
                 _newRow row_newRow = ((_newRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
+                row_newRow.ItemArray = new object[] {
                         fname,
                         guid,
                         lname,
                         state};
-                row_newRow.ItemArray = columnValuesArray;
                 this.Rows.Add(row_newRow);
                 return row_newRow;
             }
